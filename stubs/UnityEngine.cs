@@ -65,7 +65,6 @@ namespace UnityEngine
 				g.components.Add(copy);
 			}
 			g.SetActive(original.activeSelf);
-			g.transform.parent = parent;
 			return g;
 		}
 	}
@@ -99,7 +98,6 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 position;
-		public Transform parent;
 		public void LookAt(Transform target) {}
 	}
 	public class MonoBehaviour : Component
