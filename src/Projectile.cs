@@ -37,6 +37,7 @@ public class Projectile : MonoBehaviour
 
         if (owner == null)
         {
+            t = 0;
             gameObject.SetActive(false);
         }
 

@@ -16,6 +16,10 @@ public class GameTests
 		Assert.True(near == null);
 		Assert.Equal(2, far.lives);
 		Assert.Equal(5, archer.GetComponent<AudioSource>().plays);
+		Object.Destroy(archer.gameObject);
+		Program.NewArcher();
+		Engine.Run(2.5f);
+		Assert.Equal(2, far.lives);
 	}
 	[Fact]
 	public void BackToMenuFadesThenLoadsSceneZero()
